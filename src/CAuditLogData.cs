@@ -1,0 +1,177 @@
+using System;
+using System.Data;
+using BRATEZA.BRATEZATypeLib;
+
+namespace BRATEZA.DataStorage
+{
+	/// <summary>
+	/// Summary description for CAuditLogData.
+	/// </summary>
+	public class CAuditLogData:IData
+	{
+		/// <summary>
+		/// Audit log entry. ApplicationName and Version are not set by the constructor or by
+		/// LoadData, so they stay null unless a caller assigns them.
+		/// </summary>
+		private int	 m_iSeverity;
+		private string m_sEventCode;
+		private string m_sDescription;
+		private string m_sUserName;
+		private string m_sUserComment;
+		private string m_sUserDescription;
+		private string m_sWorkStation;
+		private string m_sApplicationName;
+		private string m_sVersion;
+
+		private CAuditLogData()
+		{
+			m_iSeverity = 0;
+			m_sEventCode = "";
+			m_sDescription = "";
+			m_sUserName = "";
+			m_sUserComment = "";
+			m_sUserDescription = "";
+			m_sWorkStation = "";
+
+		}
+		public static CAuditLogData Create()
+		{
+			return new CAuditLogData();
+		}
+
+		#region Data Access
+	    /// <summary>
+	    /// A missing column throws ArgumentException, while a DBNull column keeps the constructor
+	    /// default of "" or 0.
+	    /// </summary>
+	    public void LoadData(DataRow oDataRow)
+        {
+            if (oDataRow["Severity"] != System.DBNull.Value)
+                m_iSeverity = int.Parse(oDataRow["Severity"].ToString());
+            if (oDataRow["EventCode"] != System.DBNull.Value)
+                m_sEventCode = (oDataRow["EventCode"].ToString());
+            if (oDataRow["Description"] != System.DBNull.Value)
+                m_sDescription = (oDataRow["Description"].ToString());
+            if (oDataRow["UserName"] != System.DBNull.Value)
+                m_sUserName = (oDataRow["UserName"].ToString());
+            if (oDataRow["UserComment"] != System.DBNull.Value)
+                m_sUserComment = (oDataRow["UserComment"].ToString());
+            if (oDataRow["UserDescription"] != System.DBNull.Value)
+                m_sUserDescription = (oDataRow["UserDescription"].ToString());
+            if (oDataRow["Workstation"] != System.DBNull.Value)
+                m_sWorkStation = (oDataRow["Workstation"].ToString());
+
+        }
+		#endregion
+		public int Severity
+		{
+			get
+			{
+				return m_iSeverity;
+			}
+			set
+			{
+				m_iSeverity = value;
+			}
+		}
+
+		public string EventCode
+		{
+			get
+			{
+				return m_sEventCode;
+			}
+			set
+			{
+				m_sEventCode = value;
+			}
+		}
+		/// <summary>
+		/// Exposes the Description column with each "\r\n" pair turned into one space for
+		/// single-line display. For example, "A\r\nB" becomes "A B". A lone "\n" is left unchanged.
+		/// It returns null if a caller has set the description to null.
+		/// </summary>
+		public string DatailedDescription
+		{
+			get
+			{
+				
+				if (m_sDescription != null)
+				return m_sDescription.Replace("\r\n"," ");
+					else
+				return null;
+
+			}
+			set
+			{
+				m_sDescription = value;
+			}
+		}
+		public string UserName
+		{
+			get
+			{
+				return m_sUserName;
+			}
+			set
+			{
+				m_sUserName = value;
+			}
+		}
+		public string UserComment
+		{
+			get
+			{
+				return m_sUserComment;
+			}
+			set
+			{
+				m_sUserComment = value;
+			}
+		}
+		public string UserDescription
+		{
+			get
+			{
+				return m_sUserDescription;
+			}
+			set
+			{
+				m_sUserDescription = value;
+			}
+		}
+		public string WorkStation
+		{
+			get
+			{
+				return m_sWorkStation;
+			}
+			set
+			{
+				m_sWorkStation = value;
+			}
+		}
+		public string ApplicationName
+		{
+			get
+			{
+				return m_sApplicationName;
+			}
+			set
+			{
+				m_sApplicationName = value;
+			}
+		}
+		public string Version
+		{
+			get
+			{
+				return m_sVersion;
+			}
+			set
+			{
+				m_sVersion = value;
+			}
+		}
+	}
+}
