@@ -16,9 +16,6 @@ namespace BRATEZA.DataStorage
 		//	Constructor
 		public CActivityLogSize( )
 		{
-			// Constructing any instance resets the shared size to zero, even after LoadData has
-			// set it.
-			m_iActivityLogSize = 0;
 		}
 		public static CActivityLogSize Create()
 		{

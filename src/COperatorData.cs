@@ -243,9 +243,8 @@ namespace BRATEZA.DataStorage
                 }
                 set
                 {
-                    // This compares the incoming plain text with the stored encrypted text, not
-                    // with the decrypted value.
-                    if (m_sPassword != value)
+                    // The incoming plain text is compared with the decrypted current password.
+                    if (Password != value)
                     {
                         m_bDirty = true;
                         m_dtLastModified = System.DateTime.Now;

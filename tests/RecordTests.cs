@@ -33,6 +33,8 @@ namespace BRATEZA.DataStorage.Tests
 			Assert.False(oOperator.Dirty);
 			Assert.Equal(Day, oOperator.LastModified);
 
+			oOperator.Password = "secret";
+			Assert.False(oOperator.Dirty);
 			oOperator.Password = "other";
 			Assert.True(oOperator.Dirty);
 			Assert.NotEqual(Day, oOperator.LastModified);
@@ -88,13 +90,12 @@ namespace BRATEZA.DataStorage.Tests
 		[Fact]
 		public void ActivityLogSize_IsSharedByEveryInstance()
 		{
-			CActivityLogSize oSingleton = CActivityLogSize.GetInstance();
 			CActivityLogSize oSize = CActivityLogSize.Create();
 			oSize.LoadData(Rows.Make("ActivityLogSize", "ActivityLogSize", 500));
 
-			Assert.Equal(500, oSingleton.ActivityLogSize);
-			oSingleton.ActivityLogSize = 20;
-			Assert.Equal(20, oSize.ActivityLogSize);
+			Assert.Equal(500, CActivityLogSize.GetInstance().ActivityLogSize);
+			CActivityLogSize.GetInstance().ActivityLogSize = 20;
+			Assert.Equal(20, CActivityLogSize.Create().ActivityLogSize);
 		}
 
 		[Fact]
