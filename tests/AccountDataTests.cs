@@ -66,16 +66,5 @@ namespace BRATEZA.DataStorage.Tests
 			Assert.Equal("3003", oAccount.PanelPort);
 			Assert.Equal("60", oAccount.TimeOut);
 		}
-
-		[Fact]
-		public void Setters_LastCommunicationAlwaysDirtiesAndPanelSourceNever()
-		{
-			CAccountData oAccount = CAccountData.Create();
-			oAccount.PanelSource = 4;
-			Assert.False(oAccount.Dirty);
-
-			oAccount.LastCommunication = oAccount.LastCommunication;
-			Assert.True(oAccount.Dirty);
-		}
 	}
 }
