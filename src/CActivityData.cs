@@ -9,7 +9,7 @@ namespace BRATEZA.DataStorage
 	{
 		string m_sActivityID;
 		short m_iID ;
-		DateTime m_sCreateDate ;
+		DateTime m_dtCreateDate ;
 		string m_sCategory ;
 		string m_sGroup ;
 		string m_sDetails ;
@@ -26,7 +26,7 @@ namespace BRATEZA.DataStorage
 			m_iID = 0;
 			// When CreateDate is DBNull, the time at which the instance was built stays as the
 			// create date.
-			m_sCreateDate = DateTime.Now;
+			m_dtCreateDate = DateTime.Now;
 			m_sCategory = "";
 			m_sGroup = "";
 			m_sDetails = "";
@@ -62,7 +62,7 @@ namespace BRATEZA.DataStorage
 			{
 				// This is a direct cast, so the column must hold a DateTime; a string date throws
 				// InvalidCastException.
-				m_sCreateDate = (DateTime) oDataRow["CreateDate"];
+				m_dtCreateDate = (DateTime) oDataRow["CreateDate"];
 			}
 			if (oDataRow["ID"] != System.DBNull.Value)
 			{
@@ -131,11 +131,11 @@ namespace BRATEZA.DataStorage
 		{
 			get
 			{
-				return m_sCreateDate;
+				return m_dtCreateDate;
 			}
 			set
 			{
-				m_sCreateDate = value;
+				m_dtCreateDate = value;
 			}
 		}
 		/// <summary>

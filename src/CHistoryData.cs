@@ -16,13 +16,13 @@ namespace BRATEZA.DataStorage
 		/// </summary>
 		private string m_sHistoryID;
 		private long m_lEventID;
-		private DateTime m_sEventDate;
+		private DateTime m_dtEventDate;
 		private string m_sEventTime;
 		private string m_sPanelGUID;
 		private string m_sAccountNum;
 		private string m_sAreaNum;
 		private string m_sDetails;
-		private DateTime m_sCreateDate;
+		private DateTime m_dtCreateDate;
 		private string m_sEventName;
 
 		private string m_sPanelName;
@@ -67,7 +67,7 @@ namespace BRATEZA.DataStorage
                 m_lEventID = long.Parse(oDataRow["EventID"].ToString());
             // The date columns must hold DateTime values for these casts to succeed.
             if (oDataRow["EventDate"] != System.DBNull.Value)
-                m_sEventDate = (System.DateTime)oDataRow["EventDate"];
+                m_dtEventDate = (System.DateTime)oDataRow["EventDate"];
             if (oDataRow["EventTime"] != System.DBNull.Value)
                 m_sEventTime = (oDataRow["EventTime"].ToString());
             if (oDataRow["PanelGUID"] != System.DBNull.Value)
@@ -79,7 +79,7 @@ namespace BRATEZA.DataStorage
             if (oDataRow["Details"] != System.DBNull.Value)
                 m_sDetails = (oDataRow["Details"].ToString());
             if (oDataRow["CreateDate"] != System.DBNull.Value)
-                m_sCreateDate = (System.DateTime)oDataRow["CreateDate"];
+                m_dtCreateDate = (System.DateTime)oDataRow["CreateDate"];
             if (oDataRow["EventName"] != System.DBNull.Value)
                 m_sEventName = (oDataRow["EventName"].ToString());
             if (oDataRow["PanelName"] != System.DBNull.Value)
@@ -105,8 +105,8 @@ namespace BRATEZA.DataStorage
 		}
 		public DateTime EventDate
 		{
-			get { return m_sEventDate;}
-			set {m_sEventDate = value;}
+			get { return m_dtEventDate;}
+			set {m_dtEventDate = value;}
 		}
 		public string EventTime
 		{
@@ -135,8 +135,8 @@ namespace BRATEZA.DataStorage
 		}
 		public DateTime CreateDate
 		{
-			get { return m_sCreateDate;}
-			set {m_sCreateDate = value;}
+			get { return m_dtCreateDate;}
+			set {m_dtCreateDate = value;}
 		}
 		public string EventName
 		{

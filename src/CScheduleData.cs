@@ -32,7 +32,7 @@ namespace BRATEZA.DataStorage
         private DateTime m_dtFridayEndTime;
         private DateTime m_dtSaturdayEndTime;
         private DateTime m_dtSundayEndTime;
-        private byte m_bDayOfWeek;
+        private byte m_iDayOfWeek;
         private bool m_bSingleSlot;
 
         /// <summary>
@@ -141,8 +141,8 @@ namespace BRATEZA.DataStorage
         }
         public byte  DayOfWeek
         {
-            get { return m_bDayOfWeek; }
-            set { m_bDayOfWeek = value; }
+            get { return m_iDayOfWeek; }
+            set { m_iDayOfWeek = value; }
         }
         public bool SingleSlot
         {
@@ -213,7 +213,7 @@ namespace BRATEZA.DataStorage
                 m_dtSundayEndTime = (System.DateTime)oDataRow["SundayEndTime"];
             // byte.Parse throws OverflowException for a value outside 0..255.
             if (oDataRow["DayOfWeek"] != System.DBNull.Value)
-                m_bDayOfWeek = byte.Parse(oDataRow["DayOfWeek"].ToString());
+                m_iDayOfWeek = byte.Parse(oDataRow["DayOfWeek"].ToString());
             // bool.Parse accepts only "True" or "False" in any case. A bit column converts to that
             // text, but a numeric 0 or 1 stored as an int throws FormatException.
             if (oDataRow["SingleSlot"] != System.DBNull.Value)
