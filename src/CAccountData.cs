@@ -287,16 +287,16 @@ namespace BRATEZA.DataStorage
 		private void ExtractTempPassCode()
 		{
 			
-			string[] Temp;
-			Temp = m_sTempPassCode.Split(new char[] {','});
+			string[] asParts;
+			asParts = m_sTempPassCode.Split(new char[] {','});
 			try{
-				if (Temp.Length==1) 	{ //ezp
-					m_sPanelPort = Temp[0];
+				if (asParts.Length==1) 	{ //ezp
+					m_sPanelPort = asParts[0];
 				}
 				else { //net
-					m_sIpAddress = Temp[0];
-					m_sPanelPort = Temp[1];
-					m_sTimeOut = Temp[2];
+					m_sIpAddress = asParts[0];
+					m_sPanelPort = asParts[1];
+					m_sTimeOut = asParts[2];
 				}
 			}
 			catch{
@@ -733,15 +733,15 @@ namespace BRATEZA.DataStorage
 					m_bDirty = true;
 					
 					//Set individual variables
-					string[] Temp;
+					string[] asParts;
 					// Only a three-part value updates the IP, port and timeout. A value with any
 					// other number of parts is stored as-is but lost on the next read, because the
 					// getter rebuilds from the old parts.
-					Temp = value.Split(new char[] {','});
-					if (Temp.Length==3) {				//EZ7000 TempPassCode format
-						m_sIpAddress = Temp[0];
-						m_sPanelPort = Temp[1];
-						m_sTimeOut = Temp[2];
+					asParts = value.Split(new char[] {','});
+					if (asParts.Length==3) {				//EZ7000 TempPassCode format
+						m_sIpAddress = asParts[0];
+						m_sPanelPort = asParts[1];
+						m_sTimeOut = asParts[2];
 					}
 
 					m_sTempPassCode = value;
@@ -1212,23 +1212,23 @@ namespace BRATEZA.DataStorage
 			short Section = 55;
 			short Segment = 0;
 			short Field = 0;
-			BRATEZA.PDEZ200.clsPifClass m_pifPif = new BRATEZA.PDEZ200.clsPifClass();
+			BRATEZA.PDEZ200.clsPifClass oPif = new BRATEZA.PDEZ200.clsPifClass();
 			string strFileName=  BRATEZA.GlobalSettings.CGlobalSettings.GetFolderValue(BRATEZA.GlobalSettings.FolderType.EZMASTERDIRECTORYPATH ) + @"\" + PifDataFile;
 			object varData=null;
 			
 			//Call routine to load pif file
-			m_pifPif.IPifDef_LoadPIF(ref strFileName);	
+			oPif.IPifDef_LoadPIF(ref strFileName);	
 			
 			//------------------------------ Retieve Data for COUNTRY ------------------------------  
 			Field = 1;
-			m_pifPif.IPifDef_GetParam(ref Section, ref Segment, ref Field, ref varData);
+			oPif.IPifDef_GetParam(ref Section, ref Segment, ref Field, ref varData);
 			CountryCode=int.Parse(varData.ToString());		
 			Field = 2;
 			// Country code 0 skips every other read. Auto sync, acknowledgement timing and time
 			// zone then keep their previous values.
 			if(CountryCode!=0)
 			{
-				m_pifPif.IPifDef_GetParam(ref Section, ref Segment, ref Field, ref varData);
+				oPif.IPifDef_GetParam(ref Section, ref Segment, ref Field, ref varData);
 				// Only the text "0" means off; any other value, including "False", turns auto sync
 				// on.
 				if(varData.ToString()=="0")
@@ -1241,27 +1241,27 @@ namespace BRATEZA.DataStorage
 				}
 
 				Field=3;
-				m_pifPif.IPifDef_GetParam(ref Section, ref Segment, ref Field, ref varData);
+				oPif.IPifDef_GetParam(ref Section, ref Segment, ref Field, ref varData);
 				Ack1=int.Parse(varData.ToString());
 				Field=4;
-				m_pifPif.IPifDef_GetParam(ref Section, ref Segment, ref Field, ref varData);
+				oPif.IPifDef_GetParam(ref Section, ref Segment, ref Field, ref varData);
 				Ack2=int.Parse(varData.ToString());
 				Field=5;
-				m_pifPif.IPifDef_GetParam(ref Section, ref Segment, ref Field, ref varData);
+				oPif.IPifDef_GetParam(ref Section, ref Segment, ref Field, ref varData);
 				CharTimeOut=int.Parse(varData.ToString());
 
 				//------------------------------ Retieve Data for TIMEZONE ------------------------------  
 				Section=57;
 				Segment=0;
 				Field=1;
-				m_pifPif.IPifDef_GetParam(ref Section, ref Segment, ref Field, ref varData);
+				oPif.IPifDef_GetParam(ref Section, ref Segment, ref Field, ref varData);
 				// The division is integer division before the result becomes a double, so HoursUTC
 				// is always whole. For example, 330 minutes gives 5 hours, and the next line gives
 				// 330 - 300 = 30 minutes.
 				HoursUTC = int.Parse(varData.ToString())/60;
 				MinsUTC = int.Parse(varData.ToString()) - (int)(HoursUTC*60);
 				Section=58;
-				m_pifPif.IPifDef_GetParam(ref Section, ref Segment, ref Field, ref varData);
+				oPif.IPifDef_GetParam(ref Section, ref Segment, ref Field, ref varData);
 				// A flag of 1 in section 58 negates only the hours. Minutes stay positive, so 330
 				// minutes with flag 1 becomes -5 hours and 30 minutes.
 				if(int.Parse(varData.ToString())==1)
@@ -1284,36 +1284,36 @@ namespace BRATEZA.DataStorage
 			short Section = 55;
 			short Segment = 0;
 			short Field = 0;
-			BRATEZA.PDEZ200.clsPifClass m_pifPif = new BRATEZA.PDEZ200.clsPifClass();
+			BRATEZA.PDEZ200.clsPifClass oPif = new BRATEZA.PDEZ200.clsPifClass();
 			string strFileName=  BRATEZA.GlobalSettings.CGlobalSettings.GetFolderValue(BRATEZA.GlobalSettings.FolderType.EZMASTERDIRECTORYPATH ) + @"\" + PifDataFile;
 			object varData=null;
 			object varValue;
 			
 			//Call routine to load pif file
-			m_pifPif.IPifDef_LoadPIF(ref strFileName);
+			oPif.IPifDef_LoadPIF(ref strFileName);
 			//------------------------------ Save Data for COUNTRY ------------------------------  
 			varValue=CountryCode;
 			Field = 1;
-			m_pifPif.IPifDef_GetParam(ref Section, ref Segment, ref Field, ref varData);
+			oPif.IPifDef_GetParam(ref Section, ref Segment, ref Field, ref varData);
 			// The current country code is read back so it is written only when it differs from the
 			// file.
 			if(CountryCode!=int.Parse(varData.ToString()))
 			{
-				m_pifPif.IPifDef_SetParam(ref Section, ref Segment, ref Field, ref varValue);
+				oPif.IPifDef_SetParam(ref Section, ref Segment, ref Field, ref varValue);
 			}			
 			Field = 2;	
 			varValue=AutoSyncEnable;
-			m_pifPif.IPifDef_SetParam(ref Section,ref Segment,ref Field, ref varValue);
+			oPif.IPifDef_SetParam(ref Section,ref Segment,ref Field, ref varValue);
 
 			Field=3;
 			varValue=Ack1;
-			m_pifPif.IPifDef_SetParam(ref Section,ref Segment,ref Field, ref varValue);
+			oPif.IPifDef_SetParam(ref Section,ref Segment,ref Field, ref varValue);
 			Field=4;
 			varValue=Ack2;
-			m_pifPif.IPifDef_SetParam(ref Section,ref Segment,ref Field, ref varValue);
+			oPif.IPifDef_SetParam(ref Section,ref Segment,ref Field, ref varValue);
 			Field=5;
 			varValue=CharTimeOut;
-			m_pifPif.IPifDef_SetParam(ref Section,ref Segment,ref Field, ref varValue);
+			oPif.IPifDef_SetParam(ref Section,ref Segment,ref Field, ref varValue);
 				
 			//------------------------------ Save Data for TIMEZONE ------------------------------  
 			Section = 58;
@@ -1324,21 +1324,21 @@ namespace BRATEZA.DataStorage
 			if(HoursUTC < 0)
 			{
 				varValue=1;
-				m_pifPif.IPifDef_SetParam(ref Section,ref Segment,ref Field, ref varValue);
+				oPif.IPifDef_SetParam(ref Section,ref Segment,ref Field, ref varValue);
 			}
 			else
 			{
 				varValue=0;
-				m_pifPif.IPifDef_SetParam(ref Section,ref Segment,ref Field, ref varValue);
+				oPif.IPifDef_SetParam(ref Section,ref Segment,ref Field, ref varValue);
 			}
 			Section= 57;
 			// Math.Abs works on a double, so varValue holds a double. For example, -5 hours and 30
 			// minutes gives 300 + 30 = 330.
 			varValue=Math.Abs(HoursUTC*60)+MinsUTC;
-			m_pifPif.IPifDef_SetParam(ref Section,ref Segment,ref Field, ref varValue);
+			oPif.IPifDef_SetParam(ref Section,ref Segment,ref Field, ref varValue);
 
 			//call routine to save pif file
-			m_pifPif.IPifDef_SavePIF(ref strFileName);	
+			oPif.IPifDef_SavePIF(ref strFileName);	
 			
 		}
 
@@ -1354,21 +1354,21 @@ namespace BRATEZA.DataStorage
 			short Section = 55;
 			short Segment = 0;
 			short Field = 0;
-			BRATEZA.NET_PDEZ200.clsPif m_pifPif = new BRATEZA.NET_PDEZ200.clsPif();
+			BRATEZA.NET_PDEZ200.clsPif oPif = new BRATEZA.NET_PDEZ200.clsPif();
 			string strFileName=  BRATEZA.GlobalSettings.CGlobalSettings.GetFolderValue(BRATEZA.GlobalSettings.FolderType.EZMASTERDIRECTORYPATH ) + @"\" + PifDataFile;
 			object varData=null;
 			
 			//Call routine to load pif file
-			m_pifPif.LoadPIF(ref strFileName);	
+			oPif.LoadPIF(ref strFileName);	
 	
 			//------------------------------ Retieve Data for COUNTRY ------------------------------  
 			Field = 1;
-			m_pifPif.GetParam(ref Section, ref Segment, ref Field, ref varData);
+			oPif.GetParam(ref Section, ref Segment, ref Field, ref varData);
 			CountryCode=int.Parse(varData.ToString());		
 			Field = 2;
 			if(CountryCode!=0)
 			{
-				m_pifPif.GetParam(ref Section, ref Segment, ref Field, ref varData);
+				oPif.GetParam(ref Section, ref Segment, ref Field, ref varData);
 				if(varData.ToString()=="0")
 				{
 					AutoSyncEnable=false;
@@ -1379,24 +1379,24 @@ namespace BRATEZA.DataStorage
 				}
 
 				Field=3;
-				m_pifPif.GetParam(ref Section, ref Segment, ref Field, ref varData);
+				oPif.GetParam(ref Section, ref Segment, ref Field, ref varData);
 				Ack1=int.Parse(varData.ToString());
 				Field=4;
-				m_pifPif.GetParam(ref Section, ref Segment, ref Field, ref varData);
+				oPif.GetParam(ref Section, ref Segment, ref Field, ref varData);
 				Ack2=int.Parse(varData.ToString());
 				Field=5;
-				m_pifPif.GetParam(ref Section, ref Segment, ref Field, ref varData);
+				oPif.GetParam(ref Section, ref Segment, ref Field, ref varData);
 				CharTimeOut=int.Parse(varData.ToString());
 				
 				//------------------------------ Retieve Data for TIMEZONE ------------------------------  
 				Section=57;
 				Segment=0;
 				Field=1;
-				m_pifPif.GetParam(ref Section, ref Segment, ref Field, ref varData);
+				oPif.GetParam(ref Section, ref Segment, ref Field, ref varData);
 				HoursUTC = int.Parse(varData.ToString())/60;
 				MinsUTC = int.Parse(varData.ToString()) - (int)(HoursUTC*60);
 				Section=58;
-				m_pifPif.GetParam(ref Section, ref Segment, ref Field, ref varData);
+				oPif.GetParam(ref Section, ref Segment, ref Field, ref varData);
 				if(int.Parse(varData.ToString())==1)
 				{
 					HoursUTC=-HoursUTC;
@@ -1407,7 +1407,7 @@ namespace BRATEZA.DataStorage
 				Segment = 0;
 				Field = 6;
 				//------------------------------ Retieve Data for WSN System ------------------------------  
-				m_pifPif.GetParam(ref Section,ref Segment,ref Field, ref varData);
+				oPif.GetParam(ref Section,ref Segment,ref Field, ref varData);
 				WSNSystem=int.Parse(varData.ToString());
 			}
 		}
@@ -1423,34 +1423,34 @@ namespace BRATEZA.DataStorage
 			short Section = 55;
 			short Segment = 0;
 			short Field = 0;
-			BRATEZA.NET_PDEZ200.clsPif m_pifPif = new BRATEZA.NET_PDEZ200.clsPif();
+			BRATEZA.NET_PDEZ200.clsPif oPif = new BRATEZA.NET_PDEZ200.clsPif();
 			string strFileName=  BRATEZA.GlobalSettings.CGlobalSettings.GetFolderValue(BRATEZA.GlobalSettings.FolderType.EZMASTERDIRECTORYPATH ) + @"\" + PifDataFile;
 			object varData=null;
 			object varValue;
 			
 			//Call routine to load pif file
-			m_pifPif.LoadPIF(ref strFileName);
+			oPif.LoadPIF(ref strFileName);
 			//------------------------------ Save Data for COUNTRY ------------------------------  
 			varValue=CountryCode;
 			Field = 1;
-			m_pifPif.GetParam(ref Section, ref Segment, ref Field, ref varData);
+			oPif.GetParam(ref Section, ref Segment, ref Field, ref varData);
 			if(CountryCode!=int.Parse(varData.ToString()))
 			{
-				m_pifPif.SetParam(ref Section, ref Segment, ref Field, ref varValue);
+				oPif.SetParam(ref Section, ref Segment, ref Field, ref varValue);
 			}			
 			Field = 2;	
 			varValue=AutoSyncEnable;
-			m_pifPif.SetParam(ref Section,ref Segment,ref Field, ref varValue);
+			oPif.SetParam(ref Section,ref Segment,ref Field, ref varValue);
 
 			Field=3;
 			varValue=Ack1;
-			m_pifPif.SetParam(ref Section,ref Segment,ref Field, ref varValue);
+			oPif.SetParam(ref Section,ref Segment,ref Field, ref varValue);
 			Field=4;
 			varValue=Ack2;
-			m_pifPif.SetParam(ref Section,ref Segment,ref Field, ref varValue);
+			oPif.SetParam(ref Section,ref Segment,ref Field, ref varValue);
 			Field=5;
 			varValue=CharTimeOut;
-			m_pifPif.SetParam(ref Section,ref Segment,ref Field, ref varValue);
+			oPif.SetParam(ref Section,ref Segment,ref Field, ref varValue);
 				
 			//------------------------------ Save Data for TIMEZONE ------------------------------  
 			Section = 58;
@@ -1462,19 +1462,19 @@ namespace BRATEZA.DataStorage
 				// This class receives the sign and minutes as text, unlike UpdateEzInfo, which
 				// passes numbers.
 				varValue=varValue.ToString();
-				m_pifPif.SetParam(ref Section,ref Segment,ref Field, ref varValue);
+				oPif.SetParam(ref Section,ref Segment,ref Field, ref varValue);
 			}
 			else
 			{
 				varValue=0;
 				varValue=varValue.ToString();
-				m_pifPif.SetParam(ref Section,ref Segment,ref Field, ref varValue);
+				oPif.SetParam(ref Section,ref Segment,ref Field, ref varValue);
 			}
 			Section= 57;
 			varValue=Math.Abs(HoursUTC*60)+MinsUTC;
 			// The double from Math.Abs turns into text. For example, 330.0 gives "330".
 			varValue=varValue.ToString();
-			m_pifPif.SetParam(ref Section,ref Segment,ref Field, ref varValue);
+			oPif.SetParam(ref Section,ref Segment,ref Field, ref varValue);
 
 			// Field stays 1 after the time-zone writes, so Section, Segment and Field are all set
 			// again before the WSN write.
@@ -1483,10 +1483,10 @@ namespace BRATEZA.DataStorage
 			Field = 6;
 			//------------------------------ Save data for WSN System ------------------------------  
 			varValue=WSNSystem;
-			m_pifPif.SetParam(ref Section,ref Segment,ref Field, ref varValue);
+			oPif.SetParam(ref Section,ref Segment,ref Field, ref varValue);
 			
 			//call routine to save pif file
-			m_pifPif.SavePIF(ref strFileName);	
+			oPif.SavePIF(ref strFileName);	
 		}
 
 		/// <summary>
@@ -1515,26 +1515,26 @@ namespace BRATEZA.DataStorage
         /// </summary>
         public static void UpdateHistoryDials(string strPifDataFile, int iHistoryTimeoutDay, int iHistoryTimeoutTime)
         {
-            PD7400.clsPifClass m_pClsPif = new PD7400.clsPifClass();
+            PD7400.clsPifClass oPif = new PD7400.clsPifClass();
             string strPIFName = BRATEZA.GlobalSettings.CGlobalSettings.GetFolderValue(BRATEZA.GlobalSettings.FolderType.EZMASTERDIRECTORYPATH) + @"\" + strPifDataFile;
 
-            m_pClsPif.IPifDef_LoadPIF(ref strPIFName);
+            oPif.IPifDef_LoadPIF(ref strPIFName);
 
             //Update Historydials
             short iSection = 28;
             short iSegment = 0;
             short iField = 18;
             object varValue = iHistoryTimeoutDay;
-            m_pClsPif.IPifDef_SetParam(ref iSection, ref iSegment, ref iField, ref varValue);
+            oPif.IPifDef_SetParam(ref iSection, ref iSegment, ref iField, ref varValue);
 
 
             iSection = 71;
             iSegment = 0;
             iField = 2;
             varValue = iHistoryTimeoutTime;
-            m_pClsPif.IPifDef_SetParam(ref iSection, ref iSegment, ref iField, ref varValue);
+            oPif.IPifDef_SetParam(ref iSection, ref iSegment, ref iField, ref varValue);
 
-            m_pClsPif.IPifDef_SavePIF(ref strPIFName);
+            oPif.IPifDef_SavePIF(ref strPIFName);
 
         }
 
@@ -1545,44 +1545,44 @@ namespace BRATEZA.DataStorage
         /// </summary>
         public static void EZ_UpdateAutomaticCallIn(string strPifDataFile, int iDayoftheWeek, int iStartTimeHour, int iStartTimeMin, int iFrequency, int iDayoftheMonth)
         {
-            NET_PDEZ200.clsPif m_pClsPif = new NET_PDEZ200.clsPif();
+            NET_PDEZ200.clsPif oPif = new NET_PDEZ200.clsPif();
             string strPIFName = BRATEZA.GlobalSettings.CGlobalSettings.GetFolderValue(BRATEZA.GlobalSettings.FolderType.EZMASTERDIRECTORYPATH) + @"\" + strPifDataFile;
 
-            m_pClsPif.LoadPIF(ref strPIFName);
+            oPif.LoadPIF(ref strPIFName);
 
             short Section = 2;
             short Segment = 0;
             short Field = 36;
             object varValue = iDayoftheWeek;
-            m_pClsPif.SetParam(ref Section, ref Segment, ref Field, ref varValue);
+            oPif.SetParam(ref Section, ref Segment, ref Field, ref varValue);
 
             Section = 2;
             Segment = 0;
             Field = 37;
             varValue = iDayoftheMonth;
-            m_pClsPif.SetParam(ref Section, ref Segment, ref Field, ref varValue);
+            oPif.SetParam(ref Section, ref Segment, ref Field, ref varValue);
 
             Section = 2;
             Segment = 0;
             Field = 33;
             varValue = iFrequency;
-            m_pClsPif.SetParam(ref Section, ref Segment, ref Field, ref varValue);
+            oPif.SetParam(ref Section, ref Segment, ref Field, ref varValue);
 
             Section = 2;
             Segment = 0;
             Field = 34;
             varValue = iStartTimeHour;
-            m_pClsPif.SetParam(ref Section, ref Segment, ref Field, ref varValue);
+            oPif.SetParam(ref Section, ref Segment, ref Field, ref varValue);
 
             Section = 2;
             Segment = 0;
             Field = 35;
             varValue = iStartTimeMin;
-            m_pClsPif.SetParam(ref Section, ref Segment, ref Field, ref varValue);
+            oPif.SetParam(ref Section, ref Segment, ref Field, ref varValue);
 
             // Nothing is written to disk until this save, so an exception in any SetParam leaves
             // the file unchanged.
-            m_pClsPif.SavePIF(ref strPIFName);
+            oPif.SavePIF(ref strPIFName);
 
         }
 
