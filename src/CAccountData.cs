@@ -1458,22 +1458,19 @@ namespace BRATEZA.DataStorage
 			Field = 1;
 			if(HoursUTC < 0)
 			{
-				varValue=1;
 				// This class receives the sign and minutes as text, unlike UpdateEzInfo, which
 				// passes numbers.
-				varValue=varValue.ToString();
+				varValue="1";
 				oPif.SetParam(ref Section,ref Segment,ref Field, ref varValue);
 			}
 			else
 			{
-				varValue=0;
-				varValue=varValue.ToString();
+				varValue="0";
 				oPif.SetParam(ref Section,ref Segment,ref Field, ref varValue);
 			}
 			Section= 57;
-			varValue=Math.Abs(HoursUTC*60)+MinsUTC;
 			// The double from Math.Abs turns into text. For example, 330.0 gives "330".
-			varValue=varValue.ToString();
+			varValue=(Math.Abs(HoursUTC*60)+MinsUTC).ToString();
 			oPif.SetParam(ref Section,ref Segment,ref Field, ref varValue);
 
 			// Field stays 1 after the time-zone writes, so Section, Segment and Field are all set
