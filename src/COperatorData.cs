@@ -425,7 +425,7 @@ namespace BRATEZA.DataStorage
 				{
 					m_bDirty = true;
 					m_dtLastModified = System.DateTime.Now;
-					m_iLanguageIndex = (int)value;
+					m_iLanguageIndex = value;
 				}
 			}
 		}
